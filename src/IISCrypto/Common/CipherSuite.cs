@@ -88,7 +88,7 @@ namespace IISCrypto.Common
 			keyExchangesEnabled.SaveAll();
 			// The policy cipher order is written only from Server 2008 R2 up; on older servers any
 			// edits to SslPolicyCiphers are kept in memory and never reach the registry.
-			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsVersion.WindowsServer2008R2)
+			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsServerVersion.Windows2008R2)
 				sslPolicyCiphers.Save();		
 		}
 
@@ -166,7 +166,7 @@ namespace IISCrypto.Common
 			// The item name must match the one CiphersEnabledList registered for this server
 			// version, or SetRegistryItem finds nothing and the value silently stays null. Both
 			// names point at the same "Triple DES 168/168" key.
-			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsVersion.WindowsServer2008R2)
+			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsServerVersion.Windows2008R2)
 				SetRegistryItem(ciphersEnabled, "Triple DES 168", -1);
 			else
 				SetRegistryItem(ciphersEnabled, "Triple DES 168/168", -1);
@@ -175,7 +175,7 @@ namespace IISCrypto.Common
 
 			SetRegistryItem(hashesEnabled, "MD5", -1);
 			SetRegistryItem(hashesEnabled, "SHA", -1);
-			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsVersion.WindowsServer2012)
+			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsServerVersion.Windows2012)
 			{
 				SetRegistryItem(hashesEnabled, "SHA 256", -1);
 				SetRegistryItem(hashesEnabled, "SHA 384", -1);
@@ -248,7 +248,7 @@ namespace IISCrypto.Common
 
 			// TLS 1.1 and 1.2 entries exist only from Server 2012 up; on older servers any lookup
 			// by those names in this list returns null.
-			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsVersion.WindowsServer2012)
+			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsServerVersion.Windows2012)
 			{
 				Add(new RegistryItem("TLS 1.1", Microsoft.Win32.Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Control\\SecurityProviders\\SCHANNEL\\Protocols\\TLS 1.1\\Server", "Enabled", Microsoft.Win32.RegistryValueKind.DWord));
 				Add(new RegistryItem("TLS 1.2", Microsoft.Win32.Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Control\\SecurityProviders\\SCHANNEL\\Protocols\\TLS 1.2\\Server", "Enabled", Microsoft.Win32.RegistryValueKind.DWord));
@@ -266,7 +266,7 @@ namespace IISCrypto.Common
 			Add(new RegistryItem("SSL 3.0", Microsoft.Win32.Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Control\\SecurityProviders\\SCHANNEL\\Protocols\\SSL 3.0\\Server", "DisabledByDefault", Microsoft.Win32.RegistryValueKind.DWord));
 			Add(new RegistryItem("TLS 1.0", Microsoft.Win32.Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Control\\SecurityProviders\\SCHANNEL\\Protocols\\TLS 1.0\\Server", "DisabledByDefault", Microsoft.Win32.RegistryValueKind.DWord));
 
-			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsVersion.WindowsServer2012)
+			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsServerVersion.Windows2012)
 			{
 				Add(new RegistryItem("TLS 1.1", Microsoft.Win32.Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Control\\SecurityProviders\\SCHANNEL\\Protocols\\TLS 1.1\\Server", "DisabledByDefault", Microsoft.Win32.RegistryValueKind.DWord));
 				Add(new RegistryItem("TLS 1.2", Microsoft.Win32.Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Control\\SecurityProviders\\SCHANNEL\\Protocols\\TLS 1.2\\Server", "DisabledByDefault", Microsoft.Win32.RegistryValueKind.DWord));
@@ -291,7 +291,7 @@ namespace IISCrypto.Common
 			// The display name differs by server version but the registry path is the same;
 			// SetPCIValues picks its name with the same test, so the two conditions must stay in
 			// step.
-			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsVersion.WindowsServer2008R2)
+			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsServerVersion.Windows2008R2)
 				Add(new RegistryItem("Triple DES 168", Microsoft.Win32.Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Control\\SecurityProviders\\SCHANNEL\\Ciphers\\Triple DES 168/168", "Enabled", Microsoft.Win32.RegistryValueKind.DWord));
 			else
 				Add(new RegistryItem("Triple DES 168/168", Microsoft.Win32.Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Control\\SecurityProviders\\SCHANNEL\\Ciphers\\Triple DES 168/168", "Enabled", Microsoft.Win32.RegistryValueKind.DWord));
@@ -310,7 +310,7 @@ namespace IISCrypto.Common
 
 			// SHA-2 hash entries are added only from Server 2012 up, matching the version test in
 			// SetPCIValues.
-			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsVersion.WindowsServer2012)
+			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsServerVersion.Windows2012)
 			{
 				// Display names contain a space but the registry key names do not, so lookups must
 				// use the display name.

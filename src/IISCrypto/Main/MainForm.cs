@@ -10,7 +10,7 @@ using IISCrypto.Common.Models;
 using IISCrypto.Main.Controls;
 using IISCrypto.Main.Properties;
 using Microsoft.Web.Administration;
-using Welrizo.Common;
+using Reflection = Welrizo.Common.Reflection;
 using Welrizo.Common.Utils;
 using Welrizo.WinForms.Dialogs;
 using Welrizo.WinForms.Extensions;

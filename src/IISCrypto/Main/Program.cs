@@ -33,7 +33,7 @@ namespace IISCrypto.Main
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
             }
 
-            if (EnvironmentUtils.GetWindowsServerVersion() <= WindowsServerVersion.WS2008r2)
+            if (EnvironmentUtils.GetWindowsServerVersion() <= WindowsServerVersion.Windows2008R2)
             {
                 MessageBox.Show(string.Format(Properties.Resources.UnsupportedOSText, CurrentAssembly.Product, CurrentAssembly.Version.Major, CurrentAssembly.Version.Minor), Properties.Resources.UnsupportedOSCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -263,7 +263,7 @@ namespace IISCrypto.Main
             // 
             // btnUncheckAll
             // 
-            this.btnUncheckAll.Image = global::IISCrypto.Main.Properties.Resources.Close;
+            this.btnUncheckAll.Image = global::IISCrypto.Main.Properties.Resources.btnUncheck;
             this.btnUncheckAll.Location = new System.Drawing.Point(356, 45);
             this.btnUncheckAll.Name = "btnUncheckAll";
             this.btnUncheckAll.Size = new System.Drawing.Size(26, 23);
@@ -274,7 +274,7 @@ namespace IISCrypto.Main
             // 
             // btnCheckAll
             // 
-            this.btnCheckAll.Image = global::IISCrypto.Main.Properties.Resources.Check;
+            this.btnCheckAll.Image = global::IISCrypto.Main.Properties.Resources.btnCheck;
             this.btnCheckAll.Location = new System.Drawing.Point(356, 16);
             this.btnCheckAll.Name = "btnCheckAll";
             this.btnCheckAll.Size = new System.Drawing.Size(26, 23);
@@ -295,7 +295,7 @@ namespace IISCrypto.Main
             // 
             // btnMoveCipherDown
             // 
-            this.btnMoveCipherDown.Image = global::IISCrypto.Main.Properties.Resources.ArrowDown;
+            this.btnMoveCipherDown.Image = global::IISCrypto.Main.Properties.Resources.btnDown;
             this.btnMoveCipherDown.Location = new System.Drawing.Point(356, 120);
             this.btnMoveCipherDown.Name = "btnMoveCipherDown";
             this.btnMoveCipherDown.Size = new System.Drawing.Size(26, 23);
@@ -305,7 +305,7 @@ namespace IISCrypto.Main
             // 
             // btnMoveCipherUp
             // 
-            this.btnMoveCipherUp.Image = global::IISCrypto.Main.Properties.Resources.ArrowUp;
+            this.btnMoveCipherUp.Image = global::IISCrypto.Main.Properties.Resources.btnUp;
             this.btnMoveCipherUp.Location = new System.Drawing.Point(356, 91);
             this.btnMoveCipherUp.Name = "btnMoveCipherUp";
             this.btnMoveCipherUp.Size = new System.Drawing.Size(26, 23);

@@ -26,7 +26,7 @@ namespace IISCrypto.Main
 
             // Cipher suite ordering is hidden on Server 2003 and older. The TLS 1.1/1.2 notice is
             // shown on Server 2008 and older.
-            if (EnvironmentUtils.GetWindowsServerVersion() <= WindowsVersion.Win2003)
+            if (EnvironmentUtils.GetWindowsServerVersion() <= WindowsServerVersion.Windows2003)
             {
                 clbSSLCipherOrder.Visible = false;
                 btnMoveCipherUp.Visible = false;
@@ -35,7 +35,7 @@ namespace IISCrypto.Main
                 lblCipherSuiteNotSupported.Visible = true;
             }
 
-            if (EnvironmentUtils.GetWindowsServerVersion() <= WindowsVersion.Win2008)
+            if (EnvironmentUtils.GetWindowsServerVersion() <= WindowsServerVersion.Windows2008)
             {
                 lblTlsNotSupported.Visible = true;
             }

@@ -14,20 +14,20 @@ namespace IISCrypto.Common.Models
 
         /// <summary>
         /// XmlSerializer reads this NameSpecified pattern, so the minimumOSVersion attribute is
-        /// written only when the value is not Unsupported.
+        /// written only when the value is not Unknown.
         /// </summary>
         [XmlIgnore]
-        public bool MinimumOSVersionSpecified { get { return MinimumOSVersion != WindowsServerVersion.Unsupported; } }
+        public bool MinimumOSVersionSpecified { get { return MinimumOSVersion != WindowsServerVersion.Unknown; } }
 
         [XmlAttribute("minimumOSVersion")]
         public WindowsServerVersion MinimumOSVersion { get; set; }
 
         /// <summary>
-        /// Same rule for maximumOSVersion: a value of Unsupported leaves the attribute out of the
+        /// Same rule for maximumOSVersion: a value of Unknown leaves the attribute out of the
         /// XML.
         /// </summary>
         [XmlIgnore]
-        public bool MaximumOSVersionSpecified { get { return MaximumOSVersion != WindowsServerVersion.Unsupported; } }
+        public bool MaximumOSVersionSpecified { get { return MaximumOSVersion != WindowsServerVersion.Unknown; } }
 
         [XmlAttribute("maximumOSVersion")]
         public WindowsServerVersion MaximumOSVersion { get; set; }

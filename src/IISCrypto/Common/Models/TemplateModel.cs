@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Welrizo.Common.Utils;
+using HeaderModel = IISCrypto.Common.Upgrade.v1.HeaderModel;
 
 namespace IISCrypto.Common.Models {
   public class TemplateItemModel {

@@ -28,7 +28,7 @@ namespace IISCrypto.Common.Upgrade
 
         private void CopyCipherItems(System.Collections.Generic.List<v1.CipherItemModel> cipherItems, System.Collections.Generic.List<Models.TemplateItemModel> templateItems)
         {
-            foreach (CipherItemModel cipherItem in cipherItems)
+            foreach (v1.CipherItemModel cipherItem in cipherItems)
             {
                 templateItems.Add(new Models.TemplateItemModel
                 {
@@ -47,7 +47,7 @@ namespace IISCrypto.Common.Upgrade
         public void AddCipherSuites(System.Collections.Generic.List<v1.CipherItemModel> cipherItems, System.Collections.Generic.List<Models.TemplateItemModel> templateItems)
         {
             string cipherSuites = null;
-            foreach (CipherItemModel cipherItem in cipherItems)
+            foreach (v1.CipherItemModel cipherItem in cipherItems)
             {
                 if (EnvironmentUtils.OSVersionValid(cipherItem.MinimumOSVersion, cipherItem.MaximumOSVersion))
                 {

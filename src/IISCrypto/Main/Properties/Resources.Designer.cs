@@ -200,6 +200,18 @@ namespace IISCrypto.Main.Properties {
             }
         }
         
+        internal static string CheckYourSettingsCaption {
+            get {
+                return ResourceManager.GetString("CheckYourSettingsCaption", resourceCulture);
+            }
+        }
+        
+        internal static string CheckYourSettingsText {
+            get {
+                return ResourceManager.GetString("CheckYourSettingsText", resourceCulture);
+            }
+        }
+        
         internal static string CipherSuitesDescription {
             get {
                 return ResourceManager.GetString("CipherSuitesDescription", resourceCulture);

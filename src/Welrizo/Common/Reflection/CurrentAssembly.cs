@@ -52,6 +52,11 @@ namespace Welrizo.Common.Reflection
             get { return assembly.GetName().Version; }
         }
 
+        public static string VersionString
+        {
+            get { return string.Format("{0}.{1}", Version.Major, Version.Minor); }
+        }
+
         public static string Title
         {
             get { return GetCustomAttribute<AssemblyTitleAttribute>(a => a.Title); }

@@ -1,3 +1,4 @@
+using IISCrypto.Common.Models;
 using Welrizo.Common.Serialization;
 using Welrizo.Common.Utils;
 using System.Xml;

@@ -5,7 +5,7 @@ namespace IISCrypto.Common.Models
     /// <summary>
     /// Root hive for a registry key; XML stores the member name, so keep names stable.
     /// </summary>
-    public enum RegistryKeyType
+    public enum RegistryKeyTypeModel
     {
         ClassesRoot,
         CurrentUser,

@@ -1,0 +1,6 @@
+namespace Welrizo.WinForms.Utils {
+    public enum MoveDirection {
+        Up,
+        Down
+    }
+}
