@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Builds the solution and runs the tests (README: "Test") under Mono and Xvfb, with the
+# Windows-version stand-in, a registry of the run's own and a local SMTP server.
+STATE="$(mktemp -d)"
+source "$(dirname "$0")/stubs/env.sh"
+
+# The SMTP server for the mail test, on the port that tests/App.config names.
+smtp_port=$(sed -n 's/.*<network host="127.0.0.1" port="\([0-9]*\)".*/\1/p' "$root/tests/App.config")
+export SMTP_MAILDIR="$STATE/maildir"
+/usr/bin/python3 -m aiosmtpd -n -l "127.0.0.1:$smtp_port" -c aiosmtpd.handlers.Mailbox "$SMTP_MAILDIR" &
+smtp=$!
+trap 'kill $smtp; rm -rf "$STATE"' EXIT
+for _ in $(seq 100); do (echo > "/dev/tcp/127.0.0.1/$smtp_port") 2>/dev/null && break; sleep 0.1; done
+
+run=()
+[ -n "${DISPLAY:-}" ] || run=(xvfb-run -a)
+"${run[@]}" dotnet test "$root/tests/Tests.csproj" --no-build -nologo "$@"
