@@ -12,6 +12,7 @@ smtp=$!
 trap 'kill $smtp; rm -rf "$STATE"' EXIT
 for _ in $(seq 100); do (echo > "/dev/tcp/127.0.0.1/$smtp_port") 2>/dev/null && break; sleep 0.1; done
 
-run=()
-[ -n "${DISPLAY:-}" ] || run=(xvfb-run -a)
+# A home of the run's own keeps the tests' CurrentUser registry apart from the user's.
+run=(env HOME="$STATE/home" DOTNET_CLI_HOME="$HOME" NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}")
+[ -n "${DISPLAY:-}" ] || run+=(xvfb-run -a)
 "${run[@]}" dotnet test "$root/tests/Tests.csproj" --no-build -nologo "$@"

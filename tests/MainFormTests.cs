@@ -98,6 +98,38 @@ namespace IISCrypto.Tests
             Assert.Equal(new[] { 7, 7, 12, 5, 3 }, new[] { schannel.clbServerProtocols, schannel.clbClientProtocols, schannel.clbCiphers, schannel.clbHashes, schannel.clbKeyExchanges }.Select(l => l.Items.Count));
         }
 
+        [Fact]
+        public void License_IsShownUntilAccepted_AndTheAcceptanceIsKept()
+        {
+            const string subKey = @"Software\Welrizo\License Test";
+            Registry.CurrentUser.DeleteSubKeyTree(subKey, false);
+            var shown = new System.Collections.Generic.HashSet<Form>();
+            Func<DialogResult, Func<Form, DialogResult>> answer = result => dialog =>
+            {
+                Assert.Equal("The terms", Field<TextBox>(dialog, "tbLicense").Text);
+                shown.Add(dialog);
+                return result;
+            };
+
+            using (new DialogAnswerer(answer(DialogResult.Cancel)))
+            {
+                Assert.False(frmLicense.ShowLicense(Registry.CurrentUser, subKey, "LicenseAccepted", "The terms"));
+            }
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(subKey))
+            {
+                Assert.Null(key.GetValue("LicenseAccepted"));
+            }
+            using (new DialogAnswerer(answer(DialogResult.OK)))
+            {
+                Assert.True(frmLicense.ShowLicense(Registry.CurrentUser, subKey, "LicenseAccepted", "The terms"));
+            }
+            using (new DialogAnswerer(answer(DialogResult.Cancel)))
+            {
+                Assert.True(frmLicense.ShowLicense(Registry.CurrentUser, subKey, "LicenseAccepted", "The terms"));
+            }
+            Assert.Equal(2, shown.Count);
+        }
+
         private static Func<Form, DialogResult> Prompt(string text)
         {
             return dialog =>
