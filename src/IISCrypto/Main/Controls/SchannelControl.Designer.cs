@@ -63,6 +63,7 @@ namespace IISCrypto.Main.Controls
             this.clbServerProtocols.Dock = System.Windows.Forms.DockStyle.Fill;
             this.clbServerProtocols.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.clbServerProtocols.FormattingEnabled = true;
+            this.clbServerProtocols.IntegralHeight = false;
             this.clbServerProtocols.Name = "clbServerProtocols";
             this.clbServerProtocols.TabIndex = 1;
             // 
@@ -84,6 +85,7 @@ namespace IISCrypto.Main.Controls
             this.clbClientProtocols.Dock = System.Windows.Forms.DockStyle.Fill;
             this.clbClientProtocols.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.clbClientProtocols.FormattingEnabled = true;
+            this.clbClientProtocols.IntegralHeight = false;
             this.clbClientProtocols.Name = "clbClientProtocols";
             this.clbClientProtocols.TabIndex = 3;
             // 
@@ -105,6 +107,7 @@ namespace IISCrypto.Main.Controls
             this.clbCiphers.Dock = System.Windows.Forms.DockStyle.Fill;
             this.clbCiphers.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.clbCiphers.FormattingEnabled = true;
+            this.clbCiphers.IntegralHeight = false;
             this.clbCiphers.Name = "clbCiphers";
             this.clbCiphers.TabIndex = 5;
             // 
@@ -126,6 +129,7 @@ namespace IISCrypto.Main.Controls
             this.clbHashes.Dock = System.Windows.Forms.DockStyle.Fill;
             this.clbHashes.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.clbHashes.FormattingEnabled = true;
+            this.clbHashes.IntegralHeight = false;
             this.clbHashes.Name = "clbHashes";
             this.clbHashes.TabIndex = 7;
             // 
@@ -147,6 +151,7 @@ namespace IISCrypto.Main.Controls
             this.clbKeyExchanges.Dock = System.Windows.Forms.DockStyle.Fill;
             this.clbKeyExchanges.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.clbKeyExchanges.FormattingEnabled = true;
+            this.clbKeyExchanges.IntegralHeight = false;
             this.clbKeyExchanges.Name = "clbKeyExchanges";
             this.clbKeyExchanges.TabIndex = 9;
             // 

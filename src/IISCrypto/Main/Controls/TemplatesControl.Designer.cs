@@ -84,24 +84,32 @@ namespace IISCrypto.Main.Controls
             this.cbTemplates.FormattingEnabled = true;
             this.cbTemplates.Location = new System.Drawing.Point(100, 24);
             this.cbTemplates.Name = "cbTemplates";
-            this.cbTemplates.Size = new System.Drawing.Size(560, 21);
+            this.cbTemplates.Size = new System.Drawing.Size(360, 21);
             this.cbTemplates.TabIndex = 1;
             // 
             // btnLoad
             // 
+            this.btnLoad.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnLoad.Image = global::IISCrypto.Main.Properties.Resources.btnOpen;
-            this.btnLoad.Location = new System.Drawing.Point(670, 23);
+            this.btnLoad.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnLoad.Location = new System.Drawing.Point(470, 23);
             this.btnLoad.Name = "btnLoad";
-            this.btnLoad.Size = new System.Drawing.Size(28, 24);
+            this.btnLoad.Size = new System.Drawing.Size(75, 24);
+            this.btnLoad.Text = "Load";
+            this.btnLoad.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnLoad.TabIndex = 2;
             this.btnLoad.UseVisualStyleBackColor = true;
             // 
             // btnSave
             // 
+            this.btnSave.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSave.Image = global::IISCrypto.Main.Properties.Resources.btnSave;
-            this.btnSave.Location = new System.Drawing.Point(704, 23);
+            this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnSave.Location = new System.Drawing.Point(551, 23);
             this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new System.Drawing.Size(28, 24);
+            this.btnSave.Size = new System.Drawing.Size(75, 24);
+            this.btnSave.Text = "Save";
+            this.btnSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSave.TabIndex = 3;
             this.btnSave.UseVisualStyleBackColor = true;
             // 
@@ -142,7 +150,7 @@ namespace IISCrypto.Main.Controls
             this.tbName.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tbName.Location = new System.Drawing.Point(100, 25);
             this.tbName.Name = "tbName";
-            this.tbName.Size = new System.Drawing.Size(632, 22);
+            this.tbName.Size = new System.Drawing.Size(520, 22);
             this.tbName.TabIndex = 1;
             // 
             // lblAuthor
@@ -161,7 +169,7 @@ namespace IISCrypto.Main.Controls
             this.tbAuthor.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tbAuthor.Location = new System.Drawing.Point(100, 53);
             this.tbAuthor.Name = "tbAuthor";
-            this.tbAuthor.Size = new System.Drawing.Size(632, 22);
+            this.tbAuthor.Size = new System.Drawing.Size(520, 22);
             this.tbAuthor.TabIndex = 3;
             // 
             // lblDescription
@@ -181,7 +189,7 @@ namespace IISCrypto.Main.Controls
             this.tbDescription.Location = new System.Drawing.Point(100, 81);
             this.tbDescription.Multiline = true;
             this.tbDescription.Name = "tbDescription";
-            this.tbDescription.Size = new System.Drawing.Size(632, 80);
+            this.tbDescription.Size = new System.Drawing.Size(520, 80);
             this.tbDescription.TabIndex = 5;
             // 
             // lblLastUpdatedTitle
