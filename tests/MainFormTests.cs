@@ -317,11 +317,19 @@ namespace IISCrypto.Tests
             Assert.Equal(4096, TestRegistry.Get(Schannel + @"KeyExchangeAlgorithms\Diffie-Hellman", "ServerMinKeyBitLength"));
             Assert.Equal(0, TestRegistry.Get(@"SYSTEM\CurrentControlSet\Control\Lsa\FipsAlgorithmPolicy", "Enabled"));
 
+            // The blank key length leaves the system default.
+            advanced.cbDHEMinimumKeyLength.SelectedItem = "";
+            using (new DialogAnswerer())
+            {
+                Control<Button>("btnApply").PerformClick();
+            }
+            Assert.Null(TestRegistry.Get(Schannel + @"KeyExchangeAlgorithms\Diffie-Hellman", "ServerMinKeyBitLength"));
+
             // Backup Registry, past its file dialog.
             Assert.Equal(Application.StartupPath, advanced.sfdExport.InitialDirectory);
             string file = Path.Combine(folder, "backup.reg");
             Field<Manager>(form, "manager").ExportRegistryToFile(file);
-            Assert.Contains("\"ServerMinKeyBitLength\"=dword:00001000", File.ReadAllText(file));
+            Assert.Contains("\"ServerMinKeyBitLength\"=-", File.ReadAllText(file));
         }
 
         [Fact]

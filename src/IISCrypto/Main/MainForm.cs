@@ -11,6 +11,7 @@ using IISCrypto.Main.Controls;
 using IISCrypto.Main.Properties;
 using Microsoft.Web.Administration;
 using Reflection = Welrizo.Common.Reflection;
+using Welrizo.Common.Extensions;
 using Welrizo.Common.Utils;
 using Welrizo.WinForms.Dialogs;
 using Welrizo.WinForms.Extensions;
@@ -193,8 +194,8 @@ namespace IISCrypto.Main
 
         private void SetAdvanced(List<TemplateItemModel> templateItems)
         {
-            // A null SelectedItem stores a null value.
-            TemplateUtils.SetTemplateItemValue(templateItems, "DHE Minimum Key Length", advancedControl.cbDHEMinimumKeyLength.SelectedItem?.ToString());
+            // A null or blank SelectedItem stores a null value.
+            TemplateUtils.SetTemplateItemValue(templateItems, "DHE Minimum Key Length", advancedControl.cbDHEMinimumKeyLength.SelectedItem?.ToString().ReturnNullIfNullOrEmpty());
             TemplateUtils.SetTemplateItemValue(templateItems, "FIPS Algorithm Policy", TemplateUtils.CheckStateToString((TemplateCheckState)advancedControl.chkbFipsAlgorithmPolicy.CheckState));
             TemplateUtils.SetTemplateItemValue(templateItems, "Override Enabled", TemplateUtils.CheckStateToString((TemplateCheckState)advancedControl.chkbOverrideEnabled.CheckState));
         }
