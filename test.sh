@@ -15,4 +15,5 @@ for _ in $(seq 100); do (echo > "/dev/tcp/127.0.0.1/$smtp_port") 2>/dev/null && 
 # A home of the run's own keeps the tests' CurrentUser registry apart from the user's.
 run=(env HOME="$STATE/home" DOTNET_CLI_HOME="$HOME" NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}")
 [ -n "${DISPLAY:-}" ] || run+=(xvfb-run -a)
-"${run[@]}" dotnet test "$root/tests/Tests.csproj" --no-build -nologo "$@"
+# A test stuck on an unanswered dialog would wait forever; the run stops after 30 minutes.
+timeout 1800 "${run[@]}" dotnet test "$root/tests/Tests.csproj" --no-build -nologo "$@"
