@@ -19,7 +19,7 @@ sed -i "s#https://update.example/#http://127.0.0.1:$port/#" "$STATE/app/IISCrypt
 mono "$root/stubs/UpdateServer/bin/Debug/net48/UpdateServer.exe" "http://127.0.0.1:$port/" 7 "${LATEST_BUILD:-121}" "3.3 Build ${LATEST_BUILD:-121}" "http://127.0.0.1:$port/download" &
 server=$!
 trap 'kill $server' EXIT
-for _ in $(seq 100); do (echo > "/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.1; done
+wait_for_port "$port"
 
 if [ -n "${DISPLAY:-}" ]; then
   mono "$STATE/app/IISCrypto.exe"

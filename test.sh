@@ -10,7 +10,7 @@ export SMTP_MAILDIR="$STATE/maildir"
 /usr/bin/python3 -m aiosmtpd -n -l "127.0.0.1:$smtp_port" -c aiosmtpd.handlers.Mailbox "$SMTP_MAILDIR" &
 smtp=$!
 trap 'kill $smtp; rm -rf "$STATE"' EXIT
-for _ in $(seq 100); do (echo > "/dev/tcp/127.0.0.1/$smtp_port") 2>/dev/null && break; sleep 0.1; done
+wait_for_port "$smtp_port"
 
 # A home of the run's own keeps the tests' CurrentUser registry apart from the user's.
 run=(env HOME="$STATE/home" DOTNET_CLI_HOME="$HOME" NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}")

@@ -19,3 +19,8 @@ export MONO_REGISTRY_PATH="$STATE/registry"
 export PATH="$root/stubs/Shutdown:$PATH"
 export SHUTDOWN_LOG="$STATE/shutdown.log"
 export APPLICATIONHOST_CONFIG="${APPLICATIONHOST_CONFIG:-$root/stubs/Microsoft.Web.Administration/applicationHost.config}"
+
+# Waits up to ten seconds for a server to listen on a port of this machine.
+wait_for_port() {
+  for _ in $(seq 100); do (echo > "/dev/tcp/127.0.0.1/$1") 2>/dev/null && return; sleep 0.1; done
+}
