@@ -81,6 +81,7 @@ namespace IISCrypto.Tests
             TemplateUtils.SetTemplateItemValue(template.Schannel.ServerProtocolsDisabledByDefault, "TLS 1.0", "1");
             TemplateUtils.SetTemplateItemValue(template.Schannel.ClientProtocolsEnabled, "TLS 1.2", "1");
             TemplateUtils.SetTemplateItemValue(template.Schannel.Ciphers, "AES 256/256", "-1");
+            TemplateUtils.SetTemplateItemValue(template.Schannel.Ciphers, "Triple DES 168", "0");
             TemplateUtils.SetTemplateItemValue(template.Schannel.Hashes, "MD5", null);
             TemplateUtils.SetTemplateItemValue(template.Advanced, TemplateUtils.DheMinimumKeyLengthName, "3072");
             TemplateUtils.SetTemplateItemValue(template.CipherSuites, TemplateUtils.ConfiguredCipherSuites, "X,Y");
@@ -91,6 +92,8 @@ namespace IISCrypto.Tests
             Assert.Equal(1, TestRegistry.Get(Schannel + @"Protocols\TLS 1.0\Server", "DisabledByDefault"));
             Assert.Equal(1, TestRegistry.Get(Schannel + @"Protocols\TLS 1.2\Client", "Enabled"));
             Assert.Equal(-1, TestRegistry.Get(Schannel + @"Ciphers\AES 256/256", "Enabled"));
+            // Windows Server 2019 reads Triple DES under its newer key name.
+            Assert.Equal(0, TestRegistry.Get(Schannel + @"Ciphers\Triple DES 168", "Enabled"));
             Assert.Null(TestRegistry.Get(Schannel + @"Hashes\MD5", "Enabled"));
             Assert.Equal(3072, TestRegistry.Get(DiffieHellman, "ServerMinKeyBitLength"));
             Assert.Equal("X,Y", TestRegistry.Get(TestRegistry.ConfiguredCipherSuitesKey, "Functions"));

@@ -235,6 +235,7 @@ namespace IISCrypto.Tests
             Assert.Equal("ab", "abc".Truncate(2));
             Assert.Null("".ReturnNullIfNullOrEmpty());
             Assert.True("name@example.com".IsEmailAddress());
+            Assert.True("name@mail.example.info".IsEmailAddress());
             Assert.False("name@example".IsEmailAddress());
 
             var dictionary = new Dictionary<string, int> { { "one", 1 } };

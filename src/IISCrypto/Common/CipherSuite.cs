@@ -164,8 +164,8 @@ namespace IISCrypto.Common
 			SetRegistryItem(ciphersEnabled, "RC4 64/128", 0);
 			SetRegistryItem(ciphersEnabled, "RC4 128/128", 0);
 			// The item name must match the one CiphersEnabledList registered for this server
-			// version, or SetRegistryItem finds nothing and the value silently stays null. Both
-			// names point at the same "Triple DES 168/168" key.
+			// version, or SetRegistryItem finds nothing and the value silently stays null. Each
+			// name is also the key that this server version reads.
 			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsServerVersion.Windows2008R2)
 				SetRegistryItem(ciphersEnabled, "Triple DES 168", -1);
 			else
@@ -288,11 +288,11 @@ namespace IISCrypto.Common
 			Add(new RegistryItem("RC4 64/128", Microsoft.Win32.Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Control\\SecurityProviders\\SCHANNEL\\Ciphers\\RC4 64/128", "Enabled", Microsoft.Win32.RegistryValueKind.DWord));
 			Add(new RegistryItem("RC4 128/128", Microsoft.Win32.Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Control\\SecurityProviders\\SCHANNEL\\Ciphers\\RC4 128/128", "Enabled", Microsoft.Win32.RegistryValueKind.DWord));
 
-			// The display name differs by server version but the registry path is the same;
+			// The key name, and with it the display name, differs by server version;
 			// SetPCIValues picks its name with the same test, so the two conditions must stay in
 			// step.
 			if (EnvironmentUtils.GetWindowsServerVersion() >= WindowsServerVersion.Windows2008R2)
-				Add(new RegistryItem("Triple DES 168", Microsoft.Win32.Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Control\\SecurityProviders\\SCHANNEL\\Ciphers\\Triple DES 168/168", "Enabled", Microsoft.Win32.RegistryValueKind.DWord));
+				Add(new RegistryItem("Triple DES 168", Microsoft.Win32.Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Control\\SecurityProviders\\SCHANNEL\\Ciphers\\Triple DES 168", "Enabled", Microsoft.Win32.RegistryValueKind.DWord));
 			else
 				Add(new RegistryItem("Triple DES 168/168", Microsoft.Win32.Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Control\\SecurityProviders\\SCHANNEL\\Ciphers\\Triple DES 168/168", "Enabled", Microsoft.Win32.RegistryValueKind.DWord));
 

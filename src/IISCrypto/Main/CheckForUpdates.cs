@@ -140,6 +140,10 @@ namespace IISCrypto.Main
                         catch
                         {
                         }
+                        finally
+                        {
+                            webException.Response?.Close();
+                        }
                     }
                     MessageBox.Show(text, Welrizo.WinForms.Properties.Resources.CheckForUpdatesErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }

@@ -323,7 +323,7 @@ namespace IISCrypto.Main
             this.clbSSLCipherOrder.Size = new System.Drawing.Size(347, 227);
             this.clbSSLCipherOrder.TabIndex = 0;
             this.clbSSLCipherOrder.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.clbSSLCipherOrder_ItemCheck);
-            this.clbSSLCipherOrder.MouseClick += new System.Windows.Forms.MouseEventHandler(this.clbSSLCipherOrder_MouseClick);
+            this.clbSSLCipherOrder.MouseDown += new System.Windows.Forms.MouseEventHandler(this.clbSSLCipherOrder_MouseDown);
             this.clbSSLCipherOrder.MouseUp += new System.Windows.Forms.MouseEventHandler(this.clbSSLCipherOrder_MouseUp);
             // 
             // gbSSLLabs

@@ -207,7 +207,7 @@ namespace IISCrypto.Main
             CheckedListBoxUtils.MoveListBoxItem(clbSSLCipherOrder, MoveDirection.Down);
         }
 
-        private void clbSSLCipherOrder_MouseClick(object sender, MouseEventArgs e)
+        private void clbSSLCipherOrder_MouseDown(object sender, MouseEventArgs e)
         {
             // A click to the right of the check box only selects the row, so it can be moved up or
             // down. Setting this flag makes ItemCheck undo the toggle that CheckOnClick would

@@ -49,7 +49,7 @@ namespace IISCrypto.Main.Controls
             this.clbCipherSuites.Size = new System.Drawing.Size(410, 429);
             this.clbCipherSuites.TabIndex = 0;
             this.clbCipherSuites.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.clbCipherSuites_ItemCheck);
-            this.clbCipherSuites.MouseClick += new System.Windows.Forms.MouseEventHandler(this.clbCipherSuites_MouseClick);
+            this.clbCipherSuites.MouseDown += new System.Windows.Forms.MouseEventHandler(this.clbCipherSuites_MouseDown);
             this.clbCipherSuites.MouseUp += new System.Windows.Forms.MouseEventHandler(this.clbCipherSuites_MouseUp);
             // 
             // btnAdd

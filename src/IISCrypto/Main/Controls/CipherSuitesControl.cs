@@ -30,7 +30,7 @@ namespace IISCrypto.Main.Controls
         /// box width set a flag so ItemCheck keeps the current state, and clicking the text only
         /// selects.
         /// </summary>
-        private void clbCipherSuites_MouseClick(object sender, MouseEventArgs e)
+        private void clbCipherSuites_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.X <= SystemInformation.MenuCheckSize.Width)
             {

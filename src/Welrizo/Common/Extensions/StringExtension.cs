@@ -74,7 +74,7 @@ namespace Welrizo.Common.Extensions
 
         public static bool IsEmailAddress(this string input)
         {
-            return Regex.IsMatch(input, @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            return Regex.IsMatch(input, @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
         }
     }
 }

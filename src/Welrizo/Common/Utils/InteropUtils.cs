@@ -32,7 +32,7 @@ namespace Welrizo.Common.Utils
             IntPtr buffer = Marshal.AllocHGlobal(size);
             byte[] bytes = new byte[size];
             
-            Marshal.StructureToPtr(structure, buffer, true);
+            Marshal.StructureToPtr(structure, buffer, false);
             Marshal.Copy(buffer, bytes, 0, size);
             Marshal.FreeHGlobal(buffer);
 

@@ -62,7 +62,7 @@ namespace Welrizo.Common.Win32
         /// </summary>
         public void Load()
         {
-            using (RegistryKey rdpKey = key.OpenSubKey(keyName, true))
+            using (RegistryKey rdpKey = key.OpenSubKey(keyName, false))
             {
                 if (rdpKey != null)
                 {

@@ -39,18 +39,18 @@ namespace Welrizo.WinForms.Extensions {
                 return;
             }
 
-            int selectedIndex = checkedListBox.Items.IndexOf(selectedItem);
+            int selectedIndex = checkedListBox.SelectedIndex;
             int newIndex = direction == MoveDirection.Up ? selectedIndex - 1 : selectedIndex + 1;
 
             // The check state is read before Remove, because removing the item drops its state.
             var checkState = checkedListBox.GetItemCheckState(selectedIndex);
 
             if ((direction == MoveDirection.Up && selectedIndex > 0) || (direction == MoveDirection.Down && selectedIndex < checkedListBox.Items.Count - 1)) {
-                checkedListBox.Items.Remove(selectedItem);
+                checkedListBox.Items.RemoveAt(selectedIndex);
                 checkedListBox.Items.Insert(newIndex, selectedItem);
                 checkedListBox.SetItemCheckState(newIndex, checkState);
                 // Reselects the moved item, because removal clears the selection.
-                checkedListBox.SelectedItem = selectedItem;
+                checkedListBox.SelectedIndex = newIndex;
             }
         }
         /// <summary>

@@ -33,7 +33,7 @@ namespace Welrizo.WinForms.Utils {
                 return;
             }
 
-            int selectedIndex = checkedListBox.Items.IndexOf(selectedItem);
+            int selectedIndex = checkedListBox.SelectedIndex;
             // newIndex may be -1 or Count; the bounds check below rejects those moves.
             int newIndex = direction == MoveDirection.Up ? selectedIndex - 1 : selectedIndex + 1;
 
@@ -41,13 +41,13 @@ namespace Welrizo.WinForms.Utils {
             var checkState = checkedListBox.GetItemCheckState(selectedIndex);
 
             if ((direction == MoveDirection.Up && selectedIndex > 0) || (direction == MoveDirection.Down && selectedIndex < checkedListBox.Items.Count - 1)) {
-                checkedListBox.Items.Remove(selectedItem);
+                checkedListBox.Items.RemoveAt(selectedIndex);
                 // After Remove, newIndex still points one place before or after the item's
                 // original slot.
                 checkedListBox.Items.Insert(newIndex, selectedItem);
                 checkedListBox.SetItemCheckState(newIndex, checkState);
                 // Reselects the moved item, because removal clears the selection.
-                checkedListBox.SelectedItem = selectedItem;
+                checkedListBox.SelectedIndex = newIndex;
             }
         }
 
