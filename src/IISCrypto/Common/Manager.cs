@@ -123,9 +123,9 @@ namespace IISCrypto.Common
             }
             // CreateSubKey creates the whole key path if absent, so writing a value never fails
             // for a missing key.
-            using (RegistryKey registryKey2 = GetRegistryKey(registryItem.KeyType).CreateSubKey(registryItem.KeyName))
+            using (RegistryKey registryKey = GetRegistryKey(registryItem.KeyType).CreateSubKey(registryItem.KeyName))
             {
-                registryKey2.SetValue(registryItem.ValueName, value, (RegistryValueKind)registryItem.ValueKind);
+                registryKey.SetValue(registryItem.ValueName, value, (RegistryValueKind)registryItem.ValueKind);
             }
         }
 
@@ -152,9 +152,9 @@ namespace IISCrypto.Common
         /// </summary>
         private void LoadTemplateItemsFromConfiguration<T>(ConfigurationItemModel[] configurationItems, List<TemplateItemModel> templateItems, Func<T, string> getItemValue) where T : ConfigurationItemModel
         {
-            foreach (ConfigurationItemModel i in configurationItems)
+            foreach (ConfigurationItemModel configurationItem in configurationItems)
             {
-                T item = (T)(object)i;
+                T item = (T)configurationItem;
                 if (EnvironmentUtils.OSVersionValid(item.MinimumOSVersion, item.MaximumOSVersion))
                 {
                     templateItems.Add(TemplateUtils.CreateTemplateItem(item.Name, item.MinimumOSVersion, item.MaximumOSVersion, getItemValue(item)));
@@ -335,9 +335,9 @@ namespace IISCrypto.Common
                     throw new ArgumentException(Properties.Resources.InvalidKeyName);
                 }
                 RegistryKey registryKey = GetRegistryKey(registryItem.KeyType);
-                using (RegistryKey registryValue = registryKey.OpenSubKey(registryItem.KeyName, false))
+                using (RegistryKey itemKey = registryKey.OpenSubKey(registryItem.KeyName, false))
                 {
-                    if (registryValue == null)
+                    if (itemKey == null)
                     {
                         // Missing keys are exported as deletions only when the key name is longer
                         // than 20 characters.
@@ -347,15 +347,15 @@ namespace IISCrypto.Common
                         }
                         continue;
                     }
-                    exportBuilder.AppendLine("[" + registryValue.Name + "]");
-                    object value = registryValue.GetValue(registryItem.ValueName, null);
+                    exportBuilder.AppendLine("[" + itemKey.Name + "]");
+                    object value = itemKey.GetValue(registryItem.ValueName, null);
                     if (value == null)
                     {
                         // A missing value is exported as a value deletion.
                         exportBuilder.AppendLine("\"" + registryItem.ValueName + "\"=-" + Environment.NewLine);
                         continue;
                     }
-                    switch (registryValue.GetValueKind(registryItem.ValueName))
+                    switch (itemKey.GetValueKind(registryItem.ValueName))
                     {
                         case RegistryValueKind.DWord:
                             // DWORDs are written as eight lowercase hex digits, e.g. 1 gives

@@ -454,12 +454,12 @@ namespace IISCrypto.Main
         {
             // Exact, case-insensitive match on the display text. If the item is missing, nothing
             // is loaded, but the message still shows.
-            var bindex = templatesControl.cbTemplates.FindStringExact("Best Practices");
-            if (bindex >= 0)
+            var index = templatesControl.cbTemplates.FindStringExact("Best Practices");
+            if (index >= 0)
             {
                 // Setting SelectedIndex in code does not raise SelectionChangeCommitted, so
                 // LoadTemplate is called explicitly.
-                templatesControl.cbTemplates.SelectedIndex = bindex;
+                templatesControl.cbTemplates.SelectedIndex = index;
                 LoadTemplate(templatesControl.cbTemplates.SelectedItem as TemplateFileItemModel);
             }
             

@@ -73,19 +73,19 @@ namespace IISCrypto.Common.Upgrade
         /// </summary>
         public string UpgradeToCurrent(string template)
         {
-            v1.TemplateModel t = Serializer.XmlStringToObject<v1.TemplateModel>(template);
+            v1.TemplateModel sourceTemplate = Serializer.XmlStringToObject<v1.TemplateModel>(template);
             Models.TemplateModel result = new Models.TemplateModel();
-            result.Header.Author = t.Header.Author;
-            result.Header.BuiltIn = t.Header.BuiltIn;
-            result.Header.Description = t.Header.Description;
-            result.Header.LastUpdated = t.Header.LastUpdated;
-            result.Header.Name = t.Header.Name;
-            CopyCipherItems(t.Schannel.Ciphers, result.Schannel.Ciphers);
-            CopyCipherItems(t.Schannel.ClientProtocols, result.Schannel.ClientProtocolsEnabled);
-            CopyCipherItems(t.Schannel.Hashes, result.Schannel.Hashes);
-            CopyCipherItems(t.Schannel.KeyExchanges, result.Schannel.KeyExchanges);
-            CopyCipherItems(t.Schannel.ServerProtocols, result.Schannel.ServerProtocolsEnabled);
-            AddCipherSuites(t.CipherSuites, result.CipherSuites);
+            result.Header.Author = sourceTemplate.Header.Author;
+            result.Header.BuiltIn = sourceTemplate.Header.BuiltIn;
+            result.Header.Description = sourceTemplate.Header.Description;
+            result.Header.LastUpdated = sourceTemplate.Header.LastUpdated;
+            result.Header.Name = sourceTemplate.Header.Name;
+            CopyCipherItems(sourceTemplate.Schannel.Ciphers, result.Schannel.Ciphers);
+            CopyCipherItems(sourceTemplate.Schannel.ClientProtocols, result.Schannel.ClientProtocolsEnabled);
+            CopyCipherItems(sourceTemplate.Schannel.Hashes, result.Schannel.Hashes);
+            CopyCipherItems(sourceTemplate.Schannel.KeyExchanges, result.Schannel.KeyExchanges);
+            CopyCipherItems(sourceTemplate.Schannel.ServerProtocols, result.Schannel.ServerProtocolsEnabled);
+            AddCipherSuites(sourceTemplate.CipherSuites, result.CipherSuites);
             return Serializer.ObjectToXmlString<Models.TemplateModel>(result);
         }
     }

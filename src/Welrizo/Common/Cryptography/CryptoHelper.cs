@@ -87,9 +87,9 @@ namespace Welrizo.Common.Cryptography {
         /// </summary>
         public static Byte[] EncodePasswordToByteArray(String password, Int32 rounds) {
             var salt = GetRandomBytes(PasswordSaltLength);
-            var padding1 = GetRandomBytes(PasswordPaddingLength);
+            var padding = GetRandomBytes(PasswordPaddingLength);
             var hash = DeriveBytesCryptography.GeBytesSHA512(password, salt, rounds, PasswordOutputLength);
-            return ByteArrayUtils.CombineBytes(salt, hash, padding1);
+            return ByteArrayUtils.CombineBytes(salt, hash, padding);
         }
         public static bool ValidatePasswordFromByteArray(Byte[] passwordField, String password, Int32 rounds) {
             // A field shorter than 128 bytes is rejected; any bytes past the first 80 are not
@@ -106,7 +106,7 @@ namespace Welrizo.Common.Cryptography {
 
             // Recomputes with the stored salt. The comparison stops at the first differing byte.
             var enteredPassword = DeriveBytesCryptography.GeBytesSHA512(password, salt, rounds, PasswordOutputLength);
-            return storedPassword.SequenceEqual(enteredPassword) ? true : false;
+            return storedPassword.SequenceEqual(enteredPassword);
         }
     }
 }

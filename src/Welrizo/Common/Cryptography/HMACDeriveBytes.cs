@@ -47,53 +47,53 @@ namespace Welrizo.Common.Cryptography {
         public byte[] GetBytes(int cb) {
             using (HMAC hmac = new T()) {
                 hmac.Key = password;
-                var num = hmac.HashSize / 8;
+                var hashLength = hmac.HashSize / 8;
                 if ((hmac.HashSize & 7) != 0) {
-                    num++;
+                    hashLength++;
                 }
                 // Accepts 0 <= cb <= (2^32 - 1) * hash length, the PBKDF2 output limit.
-                if (cb > 4294967295L * (long)num || cb < 0) {
+                if (cb > 4294967295L * hashLength || cb < 0) {
                     throw new ArgumentOutOfRangeException("cb");
                 }
                 // Block count rounds up: for SHA-512 (64 bytes) cb = 64 gives 1 block, cb = 65
                 // gives 2.
-                var num2 = cb / num;
-                if (cb % num != 0) {
-                    num2++;
+                var blockCount = cb / hashLength;
+                if (cb % hashLength != 0) {
+                    blockCount++;
                 }
-                var array = new byte[salt.Length + 4];
-                Buffer.BlockCopy(salt, 0, array, 0, salt.Length);
+                var saltAndIndex = new byte[salt.Length + 4];
+                Buffer.BlockCopy(salt, 0, saltAndIndex, 0, salt.Length);
 
                 using (MemoryStream memoryStream = new MemoryStream()) {
 
-                    for (var i = 0; i < num2; i++) {
+                    for (var i = 0; i < blockCount; i++) {
                         // Appends the 1-based block index as a 4-byte big-endian integer after the
                         // salt.
-                        array[salt.Length] = (byte)((((i + 1) >> 24) & 0xFF));
-                        array[salt.Length + 1] = (byte)((((i + 1) >> 16) & 0xFF));
-                        array[salt.Length + 2] = (byte)((((i + 1) >> 8) & 0xFF));
-                        array[salt.Length + 3] = (byte)(((i + 1) & 0xFF));
+                        saltAndIndex[salt.Length] = (byte)((((i + 1) >> 24) & 0xFF));
+                        saltAndIndex[salt.Length + 1] = (byte)((((i + 1) >> 16) & 0xFF));
+                        saltAndIndex[salt.Length + 2] = (byte)((((i + 1) >> 8) & 0xFF));
+                        saltAndIndex[salt.Length + 3] = (byte)(((i + 1) & 0xFF));
 
-                        var array3 = hmac.ComputeHash(array);
-                        // array4 shares array3's buffer only until array3 is reassigned at the
-                        // first iteration; from then on array4 accumulates the XOR.
-                        var array4 = array3;
+                        var hash = hmac.ComputeHash(saltAndIndex);
+                        // block shares hash's buffer only until hash is reassigned at the first
+                        // iteration; from then on block accumulates the XOR.
+                        var block = hash;
                         // An iteration count of 0 or 1 yields U1 alone.
                         for (var j = 1; j < iterations; j++) {
-                            array3 = hmac.ComputeHash(array3);
+                            hash = hmac.ComputeHash(hash);
 
-                            for (var k = 0; k < array4.Length; k++) {
-                                array4[k] ^= array3[k];
+                            for (var k = 0; k < block.Length; k++) {
+                                block[k] ^= hash[k];
                             }
 
                         }
-                        memoryStream.Write(array4, 0, array4.Length);
+                        memoryStream.Write(block, 0, block.Length);
                     }
-                    var array5 = new byte[cb];
+                    var result = new byte[cb];
                     memoryStream.Position = 0L;
                     // Only the first cb bytes are kept; the tail of the last block is discarded.
-                    memoryStream.Read(array5, 0, cb);
-                    return array5;
+                    memoryStream.Read(result, 0, cb);
+                    return result;
 
                 }
             }

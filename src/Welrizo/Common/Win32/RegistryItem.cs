@@ -62,11 +62,11 @@ namespace Welrizo.Common.Win32
         /// </summary>
         public void Load()
         {
-            using (RegistryKey rdpKey = key.OpenSubKey(keyName, false))
+            using (RegistryKey subKey = key.OpenSubKey(keyName, false))
             {
-                if (rdpKey != null)
+                if (subKey != null)
                 {
-                    value = rdpKey.GetValue(valueName);
+                    value = subKey.GetValue(valueName);
                 }
             }
         }
@@ -77,11 +77,11 @@ namespace Welrizo.Common.Win32
             // not created.
             if (value == null)
             {
-                using (RegistryKey rdpKey = key.OpenSubKey(keyName, true))
+                using (RegistryKey subKey = key.OpenSubKey(keyName, true))
                 {
-                    if (rdpKey != null)
+                    if (subKey != null)
                     {
-                        rdpKey.DeleteValue(valueName, false);
+                        subKey.DeleteValue(valueName, false);
                     }
                 }
             }
@@ -89,9 +89,9 @@ namespace Welrizo.Common.Win32
             {
                 // CreateSubKey creates any missing subkeys along the path, so saving a non-null
                 // value always ensures the path exists.
-                using (RegistryKey rdpKey = key.CreateSubKey(keyName))
+                using (RegistryKey subKey = key.CreateSubKey(keyName))
                 {
-                    rdpKey.SetValue(valueName, value, valueKind);
+                    subKey.SetValue(valueName, value, valueKind);
                 }                
             }
         }
