@@ -58,7 +58,7 @@ namespace IISCrypto.Tests
             Assert.Null(Value(template.Schannel.Ciphers, "AES 128/128"));
             Assert.Equal("0", Value(template.Advanced, TemplateUtils.OverrideEnabled));
             Assert.Equal("2048", Value(template.Advanced, TemplateUtils.DheMinimumKeyLengthName));
-            Assert.Equal("1", Value(template.Advanced, TemplateUtils.FipAlgorithmPolicy));
+            Assert.Equal("1", Value(template.Advanced, TemplateUtils.FipsAlgorithmPolicy));
             Assert.Equal("A,B", Value(template.CipherSuites, TemplateUtils.ConfiguredCipherSuites));
             Assert.Equal(TestRegistry.OsCipherSuites, template.OsCipherSuites);
 

@@ -313,7 +313,7 @@ namespace IISCrypto.Common
         /// </summary>
         public void SaveTemplateToFile(string fileName)
         {
-            CurrentTemplate.Version = 3;
+            CurrentTemplate.Version = TemplateModel.ModelVersion;
             currentTemplate.Header.BuiltIn = false;
             currentTemplate.Header.LastUpdated = DateTime.UtcNow;
             currentTemplate.Header.Name = string.IsNullOrWhiteSpace(currentTemplate.Header.Name) ? Path.GetFileNameWithoutExtension(fileName) : currentTemplate.Header.Name;

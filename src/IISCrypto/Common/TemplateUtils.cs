@@ -12,7 +12,7 @@ namespace IISCrypto.Common
     {
         public const string DheMinimumKeyLengthName = "DHE Minimum Key Length";
 
-        public const string FipAlgorithmPolicy = "FIPS Algorithm Policy";
+        public const string FipsAlgorithmPolicy = "FIPS Algorithm Policy";
 
         public const string OverrideEnabled = "Override Enabled";
         

@@ -128,7 +128,7 @@ namespace IISCrypto.Main
         /// </summary>
         private void BindCipherSuitesToCheckListBox(string[] osCipherSuites, List<TemplateItemModel> cipherSuites, CheckedListBox.ObjectCollection listBoxItems)
         {
-            var cipherSuiteItem = TemplateUtils.FindTemplateItemByName(cipherSuites, "Configured Cipher Suites");
+            var cipherSuiteItem = TemplateUtils.FindTemplateItemByName(cipherSuites, TemplateUtils.ConfiguredCipherSuites);
             var configuredCipherSuites = new List<string>();
             if (cipherSuiteItem != null && cipherSuiteItem.Value != null)
             {
@@ -163,9 +163,9 @@ namespace IISCrypto.Main
         {
             // A missing item yields null through ?., which clears the selection or goes to
             // StringToCheckState as null.
-            advancedControl.cbDHEMinimumKeyLength.SelectedItem = TemplateUtils.FindTemplateItemByName(templateItems, "DHE Minimum Key Length")?.Value;
-            advancedControl.chkbFipsAlgorithmPolicy.CheckState = (CheckState)TemplateUtils.StringToCheckState(TemplateUtils.FindTemplateItemByName(templateItems, "FIPS Algorithm Policy")?.Value);
-            advancedControl.chkbOverrideEnabled.CheckState = (CheckState)TemplateUtils.StringToCheckState(TemplateUtils.FindTemplateItemByName(templateItems, "Override Enabled")?.Value);
+            advancedControl.cbDHEMinimumKeyLength.SelectedItem = TemplateUtils.FindTemplateItemByName(templateItems, TemplateUtils.DheMinimumKeyLengthName)?.Value;
+            advancedControl.chkbFipsAlgorithmPolicy.CheckState = (CheckState)TemplateUtils.StringToCheckState(TemplateUtils.FindTemplateItemByName(templateItems, TemplateUtils.FipsAlgorithmPolicy)?.Value);
+            advancedControl.chkbOverrideEnabled.CheckState = (CheckState)TemplateUtils.StringToCheckState(TemplateUtils.FindTemplateItemByName(templateItems, TemplateUtils.OverrideEnabled)?.Value);
         }
 
         private void SetTemplateItemsFromCheckListBox(CheckedListBox checkedListBox, List<TemplateItemModel> templateItems, string checkedValue, string uncheckedValue)
@@ -195,9 +195,9 @@ namespace IISCrypto.Main
         private void SetAdvanced(List<TemplateItemModel> templateItems)
         {
             // A null or blank SelectedItem stores a null value.
-            TemplateUtils.SetTemplateItemValue(templateItems, "DHE Minimum Key Length", advancedControl.cbDHEMinimumKeyLength.SelectedItem?.ToString().ReturnNullIfNullOrEmpty());
-            TemplateUtils.SetTemplateItemValue(templateItems, "FIPS Algorithm Policy", TemplateUtils.CheckStateToString((TemplateCheckState)advancedControl.chkbFipsAlgorithmPolicy.CheckState));
-            TemplateUtils.SetTemplateItemValue(templateItems, "Override Enabled", TemplateUtils.CheckStateToString((TemplateCheckState)advancedControl.chkbOverrideEnabled.CheckState));
+            TemplateUtils.SetTemplateItemValue(templateItems, TemplateUtils.DheMinimumKeyLengthName, advancedControl.cbDHEMinimumKeyLength.SelectedItem?.ToString().ReturnNullIfNullOrEmpty());
+            TemplateUtils.SetTemplateItemValue(templateItems, TemplateUtils.FipsAlgorithmPolicy, TemplateUtils.CheckStateToString((TemplateCheckState)advancedControl.chkbFipsAlgorithmPolicy.CheckState));
+            TemplateUtils.SetTemplateItemValue(templateItems, TemplateUtils.OverrideEnabled, TemplateUtils.CheckStateToString((TemplateCheckState)advancedControl.chkbOverrideEnabled.CheckState));
         }
 
         private void BindCurrentTemplate()
@@ -240,7 +240,7 @@ namespace IISCrypto.Main
             SetTemplateItemsFromCheckListBox(schannelControl.clbKeyExchanges, manager.CurrentTemplate.Schannel.KeyExchanges, TemplateUtils.SchannelCheckedEnabledValues[0], TemplateUtils.SchannelUncheckedEnabledValues[0]);
             SetAdvanced(manager.CurrentTemplate.Advanced);
             // A null result (nothing checked) is stored as the configured suites value.
-            TemplateUtils.SetTemplateItemValue(manager.CurrentTemplate.CipherSuites, "Configured Cipher Suites", GetCipherSuitesFromCheckListBox(cipherSuitesControl.clbCipherSuites));
+            TemplateUtils.SetTemplateItemValue(manager.CurrentTemplate.CipherSuites, TemplateUtils.ConfiguredCipherSuites, GetCipherSuitesFromCheckListBox(cipherSuitesControl.clbCipherSuites));
 
             manager.CurrentTemplate.Header.Name = templatesControl.tbName.Text;
             manager.CurrentTemplate.Header.Author = templatesControl.tbAuthor.Text;

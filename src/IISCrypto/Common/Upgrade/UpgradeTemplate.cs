@@ -13,11 +13,11 @@ namespace IISCrypto.Common.Upgrade
         public static string CheckTemplate(string template)
         {
             TemplateVersionModel templateVersion = Serializer.XmlStringToObject<TemplateVersionModel>(template);
-            if (templateVersion.Version == 3)
+            if (templateVersion.Version == Models.TemplateModel.ModelVersion)
             {
                 return template;
             }
-            else if (templateVersion.Version > 3)
+            else if (templateVersion.Version > Models.TemplateModel.ModelVersion)
             {
                 throw new TemplateVersionException(TemplateVersionException.VersionIssue.CreatedWithNewerVersion);
             }

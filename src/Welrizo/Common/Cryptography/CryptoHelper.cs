@@ -51,7 +51,7 @@ namespace Welrizo.Common.Cryptography {
         /// twice.
         /// </summary>
         public static Byte[] EncryptToByteArray(Byte[] buffer, Byte[] key) {
-            var initializationVector = RandomCryptography.GetRandomBytes(16);
+            var initializationVector = RandomCryptography.GetRandomBytes(AesCryptography.InitializationVectorLength);
             var encryptedBuffer = Encrypt(buffer, initializationVector, key);
             // BitConverter uses machine byte order, which DecryptFromByteArray reads back with
             // BinaryReader.
@@ -73,7 +73,7 @@ namespace Welrizo.Common.Cryptography {
             using (var ms = new MemoryStream(buffer)) {
                 using (var br = new BinaryReader(ms)) {
                     var length = br.ReadInt32();
-                    var iv = br.ReadBytes(16);
+                    var iv = br.ReadBytes(AesCryptography.InitializationVectorLength);
                     return CryptoHelper.Decrypt(br.ReadBytes(length), iv, key);
                 }
             }
