@@ -2,6 +2,7 @@ using IISCrypto.Common.Models;
 using IISCrypto.Common.Upgrade.v1;
 using Welrizo.Common.Serialization;
 using Welrizo.Common.Utils;
+using System.Collections.Generic;
 
 namespace IISCrypto.Common.Upgrade
 {
@@ -26,7 +27,7 @@ namespace IISCrypto.Common.Upgrade
             return null;
         }
 
-        private void CopyCipherItems(System.Collections.Generic.List<v1.CipherItemModel> cipherItems, System.Collections.Generic.List<Models.TemplateItemModel> templateItems)
+        private void CopyCipherItems(List<v1.CipherItemModel> cipherItems, List<Models.TemplateItemModel> templateItems)
         {
             foreach (v1.CipherItemModel cipherItem in cipherItems)
             {
@@ -44,7 +45,7 @@ namespace IISCrypto.Common.Upgrade
         /// Keeps only enabled suites valid on the running OS, joined with commas in file order,
         /// e.g. "A,B". If none qualify, the value is null.
         /// </summary>
-        public void AddCipherSuites(System.Collections.Generic.List<v1.CipherItemModel> cipherItems, System.Collections.Generic.List<Models.TemplateItemModel> templateItems)
+        public void AddCipherSuites(List<v1.CipherItemModel> cipherItems, List<Models.TemplateItemModel> templateItems)
         {
             string cipherSuites = null;
             foreach (v1.CipherItemModel cipherItem in cipherItems)

@@ -55,7 +55,7 @@ namespace Welrizo.Common.Cryptography {
             var encryptedBuffer = Encrypt(buffer, initializationVector, key);
             // BitConverter uses machine byte order, which DecryptFromByteArray reads back with
             // BinaryReader.
-            return ByteArrayUtils.CombineBytes(BitConverter.GetBytes(Convert.ToInt32(encryptedBuffer.Length)), initializationVector, encryptedBuffer);
+            return ByteArrayUtils.CombineBytes(BitConverter.GetBytes(encryptedBuffer.Length), initializationVector, encryptedBuffer);
 
         }
         public static Byte[] EncryptToByteArrayAsUTF8(String buffer, Byte[] key) {
@@ -101,8 +101,8 @@ namespace Welrizo.Common.Cryptography {
             var salt = new byte[PasswordSaltLength];
             var storedPassword = new byte[PasswordOutputLength];
 
-            Buffer.BlockCopy(passwordField.ToArray(), 0, salt, 0, PasswordSaltLength);
-            Buffer.BlockCopy(passwordField.ToArray(), PasswordSaltLength, storedPassword, 0, PasswordOutputLength);
+            Buffer.BlockCopy(passwordField, 0, salt, 0, PasswordSaltLength);
+            Buffer.BlockCopy(passwordField, PasswordSaltLength, storedPassword, 0, PasswordOutputLength);
 
             // Recomputes with the stored salt. The comparison stops at the first differing byte.
             var enteredPassword = DeriveBytesCryptography.GeBytesSHA512(password, salt, rounds, PasswordOutputLength);
