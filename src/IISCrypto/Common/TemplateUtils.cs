@@ -125,7 +125,7 @@ namespace IISCrypto.Common
 
         public static TemplateItemModel FindTemplateItemByName(List<TemplateItemModel> templateItems, string name)
         {
-            return templateItems.SingleOrDefault((TemplateItemModel ri) => ri.Name == name);
+            return templateItems.SingleOrDefault((TemplateItemModel ti) => ti.Name == name);
         }
 
         public static TemplateItemModel FindTemplateItemByName(TemplateItemModel[] templateItems, string name)
